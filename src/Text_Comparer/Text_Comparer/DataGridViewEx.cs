@@ -1,0 +1,6 @@
+namespace DataGridViewEx
+{
+	public class DataGridViewEx : System.Windows.Forms.DataGridView
+	{
+	}
+}

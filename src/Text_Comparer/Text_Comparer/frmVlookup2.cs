@@ -1,4 +1,7 @@
+using System;
 using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using TextComparer;
 
@@ -54,6 +57,100 @@ namespace Text_Comparer
 		private System.Windows.Forms.Button btnFormMonoColumn;
 		private System.Windows.Forms.Button btnFormMisc;
 		private System.Windows.Forms.Button button1;
+
+		public frmVlookUP2()
+		{
+			InitializeComponent();
+		}
+
+		private void InitializeComponent()
+		{
+			panel2 = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true };
+			btn_paste_left_recs = AddToPanel<Button>("Paste left", (sender, e) => PasteRecords(dg_left, cmb_left_match));
+			cmb_left_match = AddToPanel<ComboBox>("");
+			btn_paste_right_recs = AddToPanel<Button>("Paste right", (sender, e) => PasteRecords(dg_right, cmb_right_match, lstCopyColumns));
+			cmb_right_match = AddToPanel<ComboBox>("");
+			chCaseSensitive = AddToPanel<CheckBox>("Case sensitive");
+			chStartsWith = AddToPanel<CheckBox>("Starts with");
+			chContains = AddToPanel<CheckBox>("Contains");
+			chColorizeFound = AddToPanel<CheckBox>("Colorize found");
+			btnCheckAll = AddToPanel<Button>("Check all", btnCheckAll_Click);
+			btnUncheckAll = AddToPanel<Button>("Uncheck all", btnCheckAll_Click);
+			btnVlookup = AddToPanel<Button>("VLookup", btnVlookup_Click);
+			lblResult = AddToPanel<Label>("");
+			btn_back = AddToPanel<Button>("Back", (sender, e) => Close());
+			cmb_left_match.DropDownStyle = cmb_right_match.DropDownStyle = ComboBoxStyle.DropDownList;
+			dg_left = new DataGridViewEx.DataGridViewEx { Dock = DockStyle.Left, Width = 450, AllowUserToAddRows = false };
+			dg_right = new DataGridViewEx.DataGridViewEx { Dock = DockStyle.Fill, AllowUserToAddRows = false };
+			lstCopyColumns = new CheckedListBox { Dock = DockStyle.Right, CheckOnClick = true };
+			Controls.AddRange(new Control[] { dg_right, lstCopyColumns, dg_left, panel2 });
+			Text = "VLookup";
+			ClientSize = new Size(1000, 600);
+		}
+
+		private T AddToPanel<T>(string text, EventHandler click = null) where T : Control, new()
+		{
+			T control = new T { Text = text, AutoSize = true };
+			control.Click += click;
+			panel2.Controls.Add(control);
+			return control;
+		}
+
+		private void PasteRecords(DataGridView grid, ComboBox cmbMatch, CheckedListBox copyColumns = null)
+		{
+			grid.Columns.Clear();
+			cmbMatch.Items.Clear();
+			copyColumns?.Items.Clear();
+			foreach (string line in Clipboard.GetText().Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
+				if (grid.ColumnCount > 0)
+					grid.Rows.Add(line.Split('\t'));
+				else
+					foreach (string name in line.Split('\t'))
+					{
+						grid.Columns.Add(name, name);
+						cmbMatch.Items.Add(name);
+						copyColumns?.Items.Add(name);
+					}
+			if (cmbMatch.Items.Count > 0)
+				cmbMatch.SelectedIndex = 0;
+		}
+
+		private bool IsMatch(string left, string right)
+		{
+			if (!chCaseSensitive.Checked)
+			{
+				left = left.ToLower();
+				right = right.ToLower();
+			}
+			return chContains.Checked ? right.Contains(left) : chStartsWith.Checked ? right.StartsWith(left) : right == left;
+		}
+
+		private void btnVlookup_Click(object sender, EventArgs e)
+		{
+			int found = 0;
+			foreach (DataGridViewRow left in dg_left.Rows)
+			{
+				DataGridViewRow match = dg_right.Rows.Cast<DataGridViewRow>().FirstOrDefault(right => IsMatch(left.Cells[cmb_left_match.Text].Value + "", right.Cells[cmb_right_match.Text].Value + ""));
+				if (chColorizeFound.Checked)
+					left.DefaultCellStyle.BackColor = match != null ? Color.LightGreen : Color.Empty;
+				if (match == null)
+					continue;
+				found++;
+				foreach (string column in lstCopyColumns.CheckedItems)
+				{
+					if (!dg_left.Columns.Contains(column))
+						dg_left.Columns.Add(column, column);
+					left.Cells[column].Value = match.Cells[column].Value;
+				}
+			}
+			lblResult.Text = found + " of " + dg_left.RowCount + " found";
+		}
+
+		private void btnCheckAll_Click(object sender, EventArgs e)
+		{
+			for (int i = 0; i < lstCopyColumns.Items.Count; i++)
+				lstCopyColumns.SetItemChecked(i, sender == btnCheckAll);
+		}
     }
 
 	public class  frmVlookUP2multi : System.Windows.Forms.Form

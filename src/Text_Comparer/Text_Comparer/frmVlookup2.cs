@@ -50,7 +50,7 @@ namespace Text_Comparer
 		private System.Windows.Forms.ToolStripMenuItem toolStripHideUnmatchedRight;
 		private System.Windows.Forms.ToolStripMenuItem toolStripHideMatchedRight;
 		private System.Windows.Forms.ToolStripMenuItem toolStripShowAllRight;
-		private System.Windows.Forms.ToolTip toolTipa;
+		private System.Windows.Forms.ToolTip toolTip1;
 		private System.Windows.Forms.Panel panel2;
 		private System.Windows.Forms.Button btnFormConcat;
 		private System.Windows.Forms.Button btnFormDuplicate;
